@@ -342,7 +342,7 @@
                             <td>
                                 <center>
                                     <div id="BookSDiv" runat="server" visible="true" style="width: 800px; overflow: auto;
-                                        height: 300px; overflow: auto;">
+                                        height: 300px;">
                                         <asp:HiddenField ID="SelectedGridCellIndex" runat="server" Value="-1" />
                                         <asp:GridView ID="grdBooks" runat="server" ShowFooter="false" AutoGenerateColumns="true"
                                             Font-Names="book antiqua" togeneratecolumns="true" ShowHeaderWhenEmpty="true"
