@@ -730,9 +730,9 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
             string lib = ddl_library.SelectedValue, date = LibraryLists.DbDate(txt_transdate.Text);
             if (rdbrack.Checked || rdbrackto.Checked)
             {
-                int copies = Convert.ToInt32(d2.GetFunction("SELECT no_of_copies FROM rackrow_master WHERE lib_code = '" + lib.Replace("'", "''") +
-                    "' AND rack_no = '" + ddlmoveto.SelectedValue.Replace("'", "''") + "' AND row_no = '" + ddlshelf.SelectedValue.Replace("'", "''") + "'"));
-                int max = Convert.ToInt32(ddlmaxcap.Text == "" ? "0" : ddlmaxcap.Text);
+                DataTable shelf = LibraryLists.Select("SELECT no_of_copies, max_capacity FROM rackrow_master WHERE lib_code = @lib AND rack_no = @rack AND row_no = @shelf",
+                    "@lib", lib, "@rack", ddlmoveto.SelectedValue, "@shelf", ddlshelf.SelectedValue);
+                int copies = Convert.ToInt32(shelf.Rows[0][0]), max = Convert.ToInt32(shelf.Rows[0][1]);
                 if (copies + transfer.Rows.Count > max)
                 {
                     Alert("Shelf Capacity Exceeded: " + (max - copies) + " Copies Can Be Placed");
@@ -861,9 +861,8 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
 
     protected void btn_sts_Rack_Go_Click(object sender, ImageClickEventArgs e)
     {
-        DataSet racks = new DataSet();
-        racks.Tables.Add(LibraryLists.Select("SELECT rack_no, lib_code FROM rack_master WHERE lib_code = @lib AND (@rack = 'All' OR rack_no = @rack) ORDER BY rack_no",
-            "@lib", ddllibrary_sts.SelectedValue, "@rack", ddlsts_rackno.SelectedValue == "" ? "All" : ddlsts_rackno.SelectedValue));
+        DataSet racks = LibraryLists.Select("SELECT rack_no, lib_code FROM rack_master WHERE lib_code = @lib AND (@rack = 'All' OR rack_no = @rack) ORDER BY rack_no",
+            "@lib", ddllibrary_sts.SelectedValue, "@rack", ddlsts_rackno.SelectedValue == "" ? "All" : ddlsts_rackno.SelectedValue).DataSet;
         RackFpSpread.Visible = rptprint.Visible = false;
         Printcontrol.Visible = false;
         rackloadspread(racks);

@@ -21,3 +21,14 @@ INSERT INTO book (acc_no, lib_code, title, author, call_no, dept_code, status, b
 ('901', 'L2', 'Zoology', 'Raman', 'C901', 'CSE', 'Available', 'Book', 0, 'General', 'Science', '2026-01-01');
 INSERT INTO dept_issue VALUES ('508', 'L1', 'PHY', 'Lab', '2026-04-01', NULL);
 INSERT INTO location VALUES ('Lab');
+-- Branch Library L2 (group 3) for the moves: R7 S1 full, R8 S1 full, R8 S2 and R9 S1 empty
+INSERT INTO rack_master VALUES ('L2', 'R7'), ('L2', 'R8');
+INSERT INTO rackrow_master VALUES ('L2', 'R7', 'S1', 1, 1), ('L2', 'R8', 'S1', 2, 2), ('L2', 'R8', 'S2', 0, 3);
+INSERT INTO shelf_position VALUES ('L2', 'R8', 'S1', 'P1', 'Left', 2, 2), ('L2', 'R8', 'S2', 'P1', 'Top', 3, 0);
+INSERT INTO rack_allocation VALUES ('902', 'L2', 'R8', 'S1', 'P1', 'Left'), ('903', 'L2', 'R8', 'S1', 'P1', 'Left'), ('908', 'L2', 'R7', 'S1', NULL, NULL);
+INSERT INTO book (acc_no, lib_code, title, author, call_no, dept_code, status, book_type) VALUES
+('902', 'L2', 'Anatomy', 'Raman', 'C902', 'CSE', 'Available', 'Book'), ('903', 'L2', 'Biology', 'Raman', 'C903', 'CSE', 'Available', 'Book'),
+('904', 'L2', 'Cells', 'Das', 'C904', 'CSE', 'Available', 'Book'), ('905', 'L2', 'Dynamics', 'Das', 'C905', 'CSE', 'Available', 'Book'),
+('906', 'L2', 'Ecology', 'Das', 'C906', 'CSE', 'Available', 'Book'), ('907', 'L2', 'Forests', 'Das', 'C907', 'CSE', 'Issued', 'Book'),
+('908', 'L2', 'Genetics', 'Das', 'C908', 'CSE', 'Available', 'Book');
+INSERT INTO dept_issue VALUES ('907', 'L2', 'CSE', 'Lab', '2026-04-01', NULL);
