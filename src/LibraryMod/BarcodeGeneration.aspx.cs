@@ -29,7 +29,6 @@ public class LibraryMod_BarcodeGeneration : System.Web.UI.Page, System.Web.Sessi
         if (!LibraryLists.SignedIn(this))
             return;
         collegeCode = Convert.ToString(Session["collegecode"]);
-        ScriptManager1.RegisterPostBackControl(BtnBarCodePrint);
         if (IsPostBack)
             return;
         LibraryLists.Bind(ddl_collegename, "SELECT college_name, college_code FROM college ORDER BY college_code");

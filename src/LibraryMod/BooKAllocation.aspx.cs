@@ -350,7 +350,6 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
         collegeCode = userCollegeCode = Convert.ToString(Session["collegecode"]);
         singleUser = Convert.ToString(Session["single_user"]);
         groupUserCode = Convert.ToString(Session["group_code"]);
-        ScriptManager.GetCurrent(this).RegisterPostBackControl(btnExcel);
         if (IsPostBack)
             return;
         Bindcollege();

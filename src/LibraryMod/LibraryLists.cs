@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Web;
@@ -60,8 +61,8 @@ public static class LibraryLists
     /// <summary>Dates typed as dd/MM/yyyy, as the database keeps them (yyyy-MM-dd); empty when not a date.</summary>
     public static string DbDate(string text)
     {
-        System.DateTime date;
-        return System.DateTime.TryParseExact(text.Trim(), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out date)
+        DateTime date;
+        return DateTime.TryParseExact(text.Trim(), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out date)
             ? date.ToString("yyyy-MM-dd") : "";
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the AjaxControlToolkit assembly (not served by NuGet here): the script manager and
 // the extenders that the pages declare, with the members the pages set. They render nothing and
 // send no client script, so the extended controls work as plain server controls.
-using System;
 using System.Collections.Generic;
 using System.Web.UI;
 
@@ -40,7 +39,7 @@ namespace AjaxControlToolkit
 
     public enum PopupControlPopupPosition
     {
-        Center, Top, Left, Bottom, Right
+        Bottom
     }
 
     [TargetControlType(typeof(Control))]
@@ -50,10 +49,9 @@ namespace AjaxControlToolkit
         public PopupControlPopupPosition Position { get; set; }
     }
 
-    [Flags]
     public enum FilterTypes
     {
-        Custom = 1, Numbers = 2, UppercaseLetters = 4, LowercaseLetters = 8
+        Numbers
     }
 
     [TargetControlType(typeof(Control))]

@@ -89,7 +89,7 @@ namespace FarPoint.Web.Spread
             ColumnHeader = new SheetHeader(HeaderData, Data);
             RowHeader = new SheetHeader(null, null);
             ColumnHeader.RowCount = 1;
-            RowHeader.Visible = ColumnHeader.Visible = true;
+            RowHeader.Visible = true;
         }
 
         public string SheetName { get; set; }
@@ -98,12 +98,11 @@ namespace FarPoint.Web.Spread
         public SheetHeader ColumnHeader { get; private set; }
         public SheetHeader RowHeader { get; private set; }
         public int RowCount { get { return Data.RowCount; } set { Data.RowCount = value; } }
-        public int ColumnCount { get { return Data.ColumnCount; } set { Data.ColumnCount = value; } }
         public CellGrid Cells { get { return Data; } }
 
         internal object[] Save()
         {
-            return new object[] { Data.Save(), HeaderData.Save(), RowHeader.Visible, ColumnHeader.Visible };
+            return new object[] { Data.Save(), HeaderData.Save(), RowHeader.Visible };
         }
 
         internal void Load(object[] state)
@@ -111,13 +110,11 @@ namespace FarPoint.Web.Spread
             Data.Load((object[])state[0]);
             HeaderData.Load((object[])state[1]);
             RowHeader.Visible = (bool)state[2];
-            ColumnHeader.Visible = (bool)state[3];
         }
 
         internal void Render(HtmlTextWriter writer)
         {
-            if (ColumnHeader.Visible)
-                for (int r = 0; r < HeaderData.RowCount; r++)
+            for (int r = 0; r < HeaderData.RowCount; r++)
                     RenderRow(writer, HeaderData, r, HtmlTextWriterTag.Th, "");
             for (int r = 0; r < Data.RowCount; r++)
                 RenderRow(writer, Data, r, HtmlTextWriterTag.Td, Convert.ToString(r + 1));
