@@ -64,6 +64,7 @@ public class BarcodeGenerationTests
         string pdf = Encoding.Latin1.GetString(browser.Response.Content.ReadAsByteArrayAsync().Result);
         Assert.StartsWith("%PDF-", pdf);
         Assert.Equal(2, Regex.Matches(pdf, "/Subtype /Image").Count);
+        Assert.Contains("/Type /Pages /Kids [6 0 R ] /Count 1", pdf);
         Assert.Contains("(503) Tj", pdf);
         Assert.Contains("(C503) Tj", pdf);
         Assert.Contains("(Databases) Tj", pdf);
