@@ -31,16 +31,15 @@ public class LibraryMod_BarcodeGeneration : System.Web.UI.Page, System.Web.Sessi
         collegeCode = Convert.ToString(Session["collegecode"]);
         if (IsPostBack)
             return;
-        LibraryLists.Bind(ddl_collegename, "SELECT college_name, college_code FROM college ORDER BY college_code");
+        LibraryLists.Bind(ddl_collegename, LibraryLists.Colleges);
         if (ddl_collegename.Items.FindByValue(collegeCode) != null)
             ddl_collegename.SelectedValue = collegeCode;
         LibraryLists.Bind(ddl_library, LibraryLists.UserLibraries, "@college", ddl_collegename.SelectedValue, "@user", Convert.ToString(Session["usercode"]),
             "@single", Convert.ToString(Session["single_user"]), "@groups", Convert.ToString(Session["group_code"]));
-        LibraryLists.Bind(cbl_department, "SELECT d.dept_name, d.dept_code FROM department d JOIN library l ON l.college_code = d.college_code " +
-            "WHERE l.lib_code = @lib ORDER BY d.dept_name", "@lib", ddl_library.SelectedValue);
+        LibraryLists.Bind(cbl_department, LibraryLists.Departments, "@lib", ddl_library.SelectedValue);
         cb_department.Checked = true;
         cb_department_OnCheckedChanged(cb_department, EventArgs.Empty);
-        LibraryLists.Bind(ddl_RackNo, "SELECT DISTINCT rack_no FROM rack_master WHERE lib_code = @lib ORDER BY rack_no", "@lib", ddl_library.SelectedValue);
+        LibraryLists.Bind(ddl_RackNo, LibraryLists.Racks, "@lib", ddl_library.SelectedValue);
         ddl_RackNo.Items.Insert(0, "All");
         LibraryLists.Bind(ddl_ShelfNo, "SELECT DISTINCT row_no FROM rackrow_master WHERE lib_code = @lib ORDER BY row_no", "@lib", ddl_library.SelectedValue);
         ddl_ShelfNo.Items.Insert(0, "All");

@@ -366,8 +366,8 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
 
     public void Bindcollege()
     {
-        LibraryLists.Bind(ddlCollege, "SELECT college_name, college_code FROM college ORDER BY college_code");
-        LibraryLists.Bind(ddlstat_college, "SELECT college_name, college_code FROM college ORDER BY college_code");
+        LibraryLists.Bind(ddlCollege, LibraryLists.Colleges);
+        LibraryLists.Bind(ddlstat_college, LibraryLists.Colleges);
         if (ddlCollege.Items.FindByValue(collegeCode) != null)
             ddlCollege.SelectedValue = ddlstat_college.SelectedValue = collegeCode;
     }
@@ -389,12 +389,11 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
     void BindLibraryLists()
     {
         string lib = ddl_library.SelectedValue;
-        LibraryLists.Bind(ddlrack2, "SELECT DISTINCT rack_no FROM rack_master WHERE lib_code = @lib ORDER BY rack_no", "@lib", lib);
+        LibraryLists.Bind(ddlrack2, LibraryLists.Racks, "@lib", lib);
         ddlrack2_SelectedIndexChanged(ddlrack2, EventArgs.Empty);
         LibraryLists.Bind(ddlCategory, "SELECT DISTINCT cat FROM libcat WHERE lib_code = @lib ORDER BY cat", "@lib", lib);
         ddlCategory.Items.Insert(0, "All");
-        LibraryLists.Bind(ddldeptm, "SELECT d.dept_name, d.dept_code FROM department d JOIN library l ON l.college_code = d.college_code " +
-            "WHERE l.lib_code = @lib ORDER BY d.dept_name", "@lib", lib);
+        LibraryLists.Bind(ddldeptm, LibraryLists.Departments, "@lib", lib);
         BindMoveTo();
     }
 
@@ -404,10 +403,9 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
         if (rdbLibrary.Checked)
             LibraryLists.Bind(ddlmoveto, "SELECT lib_name, lib_code FROM library WHERE lib_code <> @lib ORDER BY lib_name", "@lib", lib);
         else if (rdbrack.Checked || rdbrackto.Checked)
-            LibraryLists.Bind(ddlmoveto, "SELECT DISTINCT rack_no FROM rack_master WHERE lib_code = @lib ORDER BY rack_no", "@lib", lib);
+            LibraryLists.Bind(ddlmoveto, LibraryLists.Racks, "@lib", lib);
         else
-            LibraryLists.Bind(ddlmoveto, "SELECT d.dept_name, d.dept_code FROM department d JOIN library l ON l.college_code = d.college_code " +
-                "WHERE l.lib_code = @lib ORDER BY d.dept_name", "@lib", lib);
+            LibraryLists.Bind(ddlmoveto, LibraryLists.Departments, "@lib", lib);
         ddlmovetorack_SelectedIndexChanged(ddlmoveto, EventArgs.Empty);
     }
 

@@ -17,6 +17,15 @@ public static class LibraryLists
         "WHERE l.college_code = @college AND ((lower(@single) = 'true' AND p.user_code = @user) " +
         "OR (lower(@single) <> 'true' AND ';' || @groups || ';' LIKE '%;' || p.group_code || ';%')) ORDER BY l.lib_name";
 
+    public const string Colleges = "SELECT college_name, college_code FROM college ORDER BY college_code";
+
+    /// <summary>The racks of a library (@lib).</summary>
+    public const string Racks = "SELECT DISTINCT rack_no FROM rack_master WHERE lib_code = @lib ORDER BY rack_no";
+
+    /// <summary>The departments of the college of a library (@lib).</summary>
+    public const string Departments = "SELECT d.dept_name, d.dept_code FROM department d JOIN library l ON l.college_code = d.college_code " +
+        "WHERE l.lib_code = @lib ORDER BY d.dept_name";
+
     /// <summary>False, after sending the user to the sign-in, when the session holds no signed-in user.</summary>
     public static bool SignedIn(Page page)
     {

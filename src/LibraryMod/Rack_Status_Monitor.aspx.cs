@@ -26,7 +26,7 @@ public class LibraryMod_Rack_Status_Monitor : System.Web.UI.Page, System.Web.Ses
         groupUserCode = Convert.ToString(Session["group_code"]);
         if (!IsPostBack)
         {
-            LibraryLists.Bind(ddlstat_college, "SELECT college_name, college_code FROM college ORDER BY college_code");
+            LibraryLists.Bind(ddlstat_college, LibraryLists.Colleges);
             if (ddlstat_college.Items.FindByValue(collegeCode) != null)
                 ddlstat_college.SelectedValue = collegeCode;
             BindLibrary();
@@ -42,7 +42,7 @@ public class LibraryMod_Rack_Status_Monitor : System.Web.UI.Page, System.Web.Ses
 
     void BindRack()
     {
-        LibraryLists.Bind(ddlsts_rackno, "SELECT DISTINCT rack_no FROM rack_master WHERE lib_code = @lib ORDER BY rack_no", "@lib", ddllibrary_sts.SelectedValue);
+        LibraryLists.Bind(ddlsts_rackno, LibraryLists.Racks, "@lib", ddllibrary_sts.SelectedValue);
         ddlsts_rackno.Items.Insert(0, "All");
         fpfieldset.Visible = false;
     }
