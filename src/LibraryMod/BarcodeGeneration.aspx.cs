@@ -24,6 +24,14 @@ public class LibraryMod_BarcodeGeneration : System.Web.UI.Page, System.Web.Sessi
         { "Bill No", "b.bill_no" }, { "Purchased", "b.purchase_date" }, { "Category", "b.category" }
     };
 
+    /// <summary>The college and library lists post back; their changes refill the lists under them.</summary>
+    protected override void OnInit(EventArgs e)
+    {
+        base.OnInit(e);
+        ddl_collegename.SelectedIndexChanged += ddl_collegename_SelectedIndexChanged;
+        ddl_library.SelectedIndexChanged += ddl_library_SelectedIndexChanged;
+    }
+
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!LibraryLists.SignedIn(this))
@@ -34,8 +42,21 @@ public class LibraryMod_BarcodeGeneration : System.Web.UI.Page, System.Web.Sessi
         LibraryLists.Bind(ddl_collegename, LibraryLists.Colleges);
         if (ddl_collegename.Items.FindByValue(collegeCode) != null)
             ddl_collegename.SelectedValue = collegeCode;
+        ddl_collegename_SelectedIndexChanged(ddl_collegename, EventArgs.Empty);
+        LibraryLists.Bind(ddlStatus, "SELECT DISTINCT status FROM book ORDER BY status");
+        txt_fromdate.Text = txt_todate.Text = DateTime.Today.ToString("dd/MM/yyyy");
+        chk_datewise_OnCheckedChanged(chk_datewise, EventArgs.Empty);
+    }
+
+    protected void ddl_collegename_SelectedIndexChanged(object sender, EventArgs e)
+    {
         LibraryLists.Bind(ddl_library, LibraryLists.UserLibraries, "@college", ddl_collegename.SelectedValue, "@user", Convert.ToString(Session["usercode"]),
             "@single", Convert.ToString(Session["single_user"]), "@groups", Convert.ToString(Session["group_code"]));
+        ddl_library_SelectedIndexChanged(ddl_library, EventArgs.Empty);
+    }
+
+    protected void ddl_library_SelectedIndexChanged(object sender, EventArgs e)
+    {
         LibraryLists.Bind(cbl_department, LibraryLists.Departments, "@lib", ddl_library.SelectedValue);
         cb_department.Checked = true;
         cb_department_OnCheckedChanged(cb_department, EventArgs.Empty);
@@ -43,9 +64,7 @@ public class LibraryMod_BarcodeGeneration : System.Web.UI.Page, System.Web.Sessi
         ddl_RackNo.Items.Insert(0, "All");
         LibraryLists.Bind(ddl_ShelfNo, "SELECT DISTINCT row_no FROM rackrow_master WHERE lib_code = @lib ORDER BY row_no", "@lib", ddl_library.SelectedValue);
         ddl_ShelfNo.Items.Insert(0, "All");
-        LibraryLists.Bind(ddlStatus, "SELECT DISTINCT status FROM book ORDER BY status");
-        txt_fromdate.Text = txt_todate.Text = DateTime.Today.ToString("dd/MM/yyyy");
-        chk_datewise_OnCheckedChanged(chk_datewise, EventArgs.Empty);
+        divspread.Visible = false;
     }
 
     protected void cb_department_OnCheckedChanged(object sender, EventArgs e)

@@ -30,6 +30,19 @@ public class BarcodeGenerationTests
     }
 
     [Fact]
+    public void ChangingTheLibraryOrCollegeRefillsTheListsUnderIt()
+    {
+        site.Sqlite("INSERT INTO lib_privileges VALUES ('L1', '12', NULL), ('L2', '12', NULL);");
+        Browser browser = new Browser(site, "12").Open("BarcodeGeneration.aspx");
+        Assert.Equal("*L2=Branch Library,L1=Main Library", browser.Options("ddl_library"));
+        browser.Event("ddl_library", "", "$ddl_library", "L1");
+        Assert.Equal("All=All,R1=R1,R2=R2", browser.Options("ddl_RackNo"));
+        Assert.Equal(new[] { "501", "502", "503" }, AccessNumbers(browser.Click("btn_search", "$ddl_RackNo", "R1")));
+        browser.Event("ddl_collegename", "", "$ddl_collegename", "14");
+        Assert.True(browser.Options("ddl_library") == "" && browser.Options("ddl_RackNo") == "All=All" && !browser.Shows("grdBarcode"));
+    }
+
+    [Fact]
     public void SearchByShowsItsFieldsAndFilters()
     {
         Browser browser = new Browser(site).Open("BarcodeGeneration.aspx").Event("ddl_Search", "", "$ddl_Search", "Author");
