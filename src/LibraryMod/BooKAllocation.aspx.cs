@@ -284,7 +284,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                         for (int ij = 0; ij < GroupOrUser.Length; ij++)
                         {
                             libCode = GroupOrUser[ij];
-                            if (!temp.Contains(libCode))
+                            if (!("','" + temp + "','").Contains("','" + libCode + "','"))
                             {
                                 if (temp == "")
                                 {
@@ -332,8 +332,9 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
             libcode = LibCode;
             BindLibrary(libcode);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            d2.sendErrorMail(ex, userCollegeCode, "BooKAllocation");
         }
     }
     #endregion

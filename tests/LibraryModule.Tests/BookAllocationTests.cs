@@ -61,6 +61,8 @@ public class BookAllocationTests
         Assert.DoesNotContain("L1=", List(browser, "ddlmoveto"));
         Assert.Equal(new[] { "S.No|Select|Access No|Title|Author|Call No" }, browser.Rows("grdBooks"));
         Assert.Equal(new[] { "S.No|Select|Access No|Title|Author|Call No" }, browser.Rows("grdTranBooks"));
+        // groups 31 and 3: group 3's library is listed, though "3" is part of "31"
+        Assert.Equal("L2=Branch Library", List(new Browser(site, "99", "", "31;3").Open("BooKAllocation.aspx"), "ddl_library"));
     }
 
     [Fact]
