@@ -41,8 +41,8 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
 
     Dictionary<string, string> dicQueryParameter = new Dictionary<string, string>();
     FarPoint.Web.Spread.StyleInfo MyStyle = new FarPoint.Web.Spread.StyleInfo();
-    DataTable bokaloca = new DataTable();
-    DataTable bokaloca1 = new DataTable();
+    DataTable foundBooks = new DataTable();
+    DataTable transferBooks = new DataTable();
 
     #endregion
 
@@ -52,8 +52,8 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
     {
         try
         {
-            DataSet dsarchive = new DataSet();
-            DataSet dsbarcode = new DataSet();
+            DataSet dsshelves = new DataSet();
+            DataSet dscategories = new DataSet();
             string cat = "";
             string totalnoofbooks = "";
                 RackFpSpread.SaveChanges();
@@ -69,8 +69,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                 for (int j = 0; j < dsrack.Tables[0].Rows.Count; j++)
                 {
                     RackFpSpread.Sheets[0].ColumnHeader.Columns.Count++;
-                    string bookname = Convert.ToString(dsrack.Tables[0].Rows[j]["rack_no"]);
-                    RackFpSpread.Sheets[0].ColumnHeader.Cells[0, j].Text = bookname;
+                    RackFpSpread.Sheets[0].ColumnHeader.Cells[0, j].Text = Convert.ToString(dsrack.Tables[0].Rows[j]["rack_no"]);
                     RackFpSpread.Sheets[0].ColumnHeader.Cells[0, j].HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
                     RackFpSpread.Sheets[0].ColumnHeader.Cells[0, j].BackColor = ColorTranslator.FromHtml("brown");
                 }
@@ -78,35 +77,27 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                 for (int k = 0; k < dsrack.Tables[0].Rows.Count; k++)
                 {
                     string rack = Convert.ToString(dsrack.Tables[0].Rows[k]["rack_no"]);
-                    string lib1 = Convert.ToString(dsrack.Tables[0].Rows[k]["lib_code"]);
+                    string lib = Convert.ToString(dsrack.Tables[0].Rows[k]["lib_code"]);
                     if (rack != "")
                     {               
-                        string rackdetails = "SELECT distinct row_no,lib_code,rack_no from rackrow_master where rack_no='" + rack.Replace("'", "''") + "' and lib_code='" + lib1.Replace("'", "''") + "' order by row_no ";
-                        dsarchive.Clear();
-                        dsarchive = d2.select_method_wo_parameter(rackdetails, "Text");
-                        if (dsarchive.Tables[0].Rows.Count > 0)
+                        string rackdetails = "SELECT distinct row_no,lib_code,rack_no from rackrow_master where rack_no='" + rack.Replace("'", "''") + "' and lib_code='" + lib.Replace("'", "''") + "' order by row_no ";
+                        dsshelves.Clear();
+                        dsshelves = d2.select_method_wo_parameter(rackdetails, "Text");
+                        if (dsshelves.Tables[0].Rows.Count > 0)
                         {
-                            for (int r = 0; r < dsarchive.Tables[0].Rows.Count; r++)
+                            for (int r = 0; r < dsshelves.Tables[0].Rows.Count; r++)
                             {
                                
-                                string rackno = null;
-                                string row_no = null;
-                                string lib_code = null;
-                                string nofobookscopies = null;
-                                string maxCapacity = null; 
-                                int availableBookCopies;
-                                int maxAvailableBooksCopies ;
-
                                 RackFpSpread.Sheets[0].RowCount++;
-                                rackno = Convert.ToString(dsarchive.Tables[0].Rows[r]["rack_no"]);
-                                row_no = Convert.ToString(dsarchive.Tables[0].Rows[r]["row_no"]);
-                                lib_code = Convert.ToString(dsarchive.Tables[0].Rows[r]["lib_code"]);
-                                nofobookscopies = d2.GetFunction("select no_of_copies from rackrow_master where lib_code='" + lib_code.Replace("'", "''") + "' and rack_no='" + rackno.Replace("'", "''") + "' and row_no ='" + row_no.Replace("'", "''") + "'");
-                                maxCapacity = d2.GetFunction("select max_capacity from rackrow_master where lib_code='" + lib_code.Replace("'", "''") + "' and rack_no='" + rackno.Replace("'", "''") + "' and row_no ='" + row_no.Replace("'", "''") + "'");
-                                 availableBookCopies = Convert.ToInt32(nofobookscopies);
-                                 maxAvailableBooksCopies = Convert.ToInt32(maxCapacity);
+                                string rackno = Convert.ToString(dsshelves.Tables[0].Rows[r]["rack_no"]);
+                                string row_no = Convert.ToString(dsshelves.Tables[0].Rows[r]["row_no"]);
+                                string lib_code = Convert.ToString(dsshelves.Tables[0].Rows[r]["lib_code"]);
+                                string nofobookscopies = d2.GetFunction("select no_of_copies from rackrow_master where lib_code='" + lib_code.Replace("'", "''") + "' and rack_no='" + rackno.Replace("'", "''") + "' and row_no ='" + row_no.Replace("'", "''") + "'");
+                                string maxCapacity = d2.GetFunction("select max_capacity from rackrow_master where lib_code='" + lib_code.Replace("'", "''") + "' and rack_no='" + rackno.Replace("'", "''") + "' and row_no ='" + row_no.Replace("'", "''") + "'");
+                                int availableBookCopies = Convert.ToInt32(nofobookscopies);
+                                int maxCapacityCopies = Convert.ToInt32(maxCapacity);
                                
-                                if (availableBookCopies == maxAvailableBooksCopies)
+                                if (availableBookCopies == maxCapacityCopies)
                                 {
                                     RackFpSpread.Sheets[0].Cells[RackFpSpread.Sheets[0].RowCount - 1, cola].BackColor = ColorTranslator.FromHtml("Red");
                                 }
@@ -120,16 +111,16 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                                 }
                                 totalnoofbooks = da.GetFunction("select count(acc_no) from rack_allocation where lib_code='" + lib_code.Replace("'", "''") + "' and rack_no='" + rackno.Replace("'", "''") + "' and row_no ='" + row_no.Replace("'", "''") + "'");
 
-                                string book_alocate = "select cat from libcat where lib_code='" + lib_code.Replace("'", "''") + "' and rno='" + rackno.Replace("'", "''") + "' and sno ='" + row_no.Replace("'", "''") + "'";
+                                string categorySql = "select cat from libcat where lib_code='" + lib_code.Replace("'", "''") + "' and rno='" + rackno.Replace("'", "''") + "' and sno ='" + row_no.Replace("'", "''") + "'";
 
                                 cat = "";
-                                dsbarcode.Clear();
-                                dsbarcode = d2.select_method_wo_parameter(book_alocate, "Text");
-                                if (dsbarcode.Tables[0].Rows.Count > 0)
+                                dscategories.Clear();
+                                dscategories = d2.select_method_wo_parameter(categorySql, "Text");
+                                if (dscategories.Tables[0].Rows.Count > 0)
                                 {
-                                    for (int bu = 0; bu < dsbarcode.Tables[0].Rows.Count; bu++)
+                                    for (int bu = 0; bu < dscategories.Tables[0].Rows.Count; bu++)
                                     {
-                                        string cats = Convert.ToString(dsbarcode.Tables[0].Rows[bu]["cat"]);
+                                        string cats = Convert.ToString(dscategories.Tables[0].Rows[bu]["cat"]);
                                         if (cats != "")
                                         {
                                             if (cat == "")
@@ -143,8 +134,8 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                                         }
                                     }
                                 }
-                                string rackdetails1 = "SH-" + row_no + "AVAIL-" + nofobookscopies + "TOT-" + maxCapacity + "IM-" + cat + "";
-                                RackFpSpread.Sheets[0].Cells[RackFpSpread.Sheets[0].RowCount - 1, cola].Text = rackdetails1;
+                                string shelfDetails = "SH-" + row_no + "AVAIL-" + nofobookscopies + "TOT-" + maxCapacity + "IM-" + cat + "";
+                                RackFpSpread.Sheets[0].Cells[RackFpSpread.Sheets[0].RowCount - 1, cola].Text = shelfDetails;
                                 RackFpSpread.Sheets[0].Cells[RackFpSpread.Sheets[0].RowCount - 1, cola].HorizontalAlign = System.Web.UI.WebControls.HorizontalAlign.Center;
                             }
                         }
@@ -184,7 +175,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
         try
         {
             string reportname = txtexcelname.Text;
-            if (reportname.ToString().Trim() != "")
+            if (reportname.Trim() != "")
             {
                 d2.printexcelreport(RackFpSpread, reportname);
                 lblvalidation1.Visible = false;
@@ -212,7 +203,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
             string code = "";
             if (ddllibrary_sts.Items.Count > 0)
             {
-                code = Convert.ToString(ddllibrary_sts.SelectedValue);
+                code = ddllibrary_sts.SelectedValue;
             }
             string q1 = "SELECT DISTINCT  ISNULL(rack_no,'') rack_no FROM rack_master WHERE  Lib_Code ='" + code.Replace("'", "''") + "' order by rack_no ";
             ds.Clear();
@@ -253,13 +244,11 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
     {
         try
         {
-            string libcode = "";
-            string collegecode = Convert.ToString(ddlCollege.SelectedValue);
+            string collegecode = ddlCollege.SelectedValue;
             string libPrivilegeSql = string.Empty;
             string LibCode = "";
-            string UserGroupCode = "";
-            string temp = "";
-            string libCode = "";
+            string groupCodes = "";
+            string groupCode = "";
             Hashtable hat = new Hashtable();
             if (singleUser.ToLower() == "true")
             {
@@ -269,8 +258,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
             }
             else
             {
-                UserGroupCode = groupUserCode;
-                string[] GroupOrUser = UserGroupCode.Split(';');
+                string[] GroupOrUser = groupUserCode.Split(';');
                 if (GroupOrUser.Length > 0)
                 {
                     if (GroupOrUser.Length == 1)
@@ -283,20 +271,20 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                     {
                         for (int ij = 0; ij < GroupOrUser.Length; ij++)
                         {
-                            libCode = GroupOrUser[ij];
-                            if (!("','" + temp + "','").Contains("','" + libCode + "','"))
+                            groupCode = GroupOrUser[ij];
+                            if (!("','" + groupCodes + "','").Contains("','" + groupCode + "','"))
                             {
-                                if (temp == "")
+                                if (groupCodes == "")
                                 {
-                                    temp = libCode;
+                                    groupCodes = groupCode;
                                 }
                                 else
                                 {
-                                    temp = temp + "','" + libCode;
+                                    groupCodes = groupCodes + "','" + groupCode;
                                 }
                             }
                         }
-                        libPrivilegeSql = "SELECT DISTINCT lib_code from lib_privileges where group_code in ('" + temp + "')";
+                        libPrivilegeSql = "SELECT DISTINCT lib_code from lib_privileges where group_code in ('" + groupCodes + "')";
                         ds.Clear();
                         ds = d2.select_method_wo_parameter(libPrivilegeSql, "text");
                     }
@@ -312,25 +300,24 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
                 {
                     for (int tt = 0; tt < ds.Tables[0].Rows.Count; tt++)
                     {
-                        string collCode = Convert.ToString(ds.Tables[0].Rows[tt]["lib_code"]);
-                        if (!hat.Contains(collCode))
+                        string libraryCode = Convert.ToString(ds.Tables[0].Rows[tt]["lib_code"]);
+                        if (!hat.Contains(libraryCode))
                         {
-                            hat.Add(collCode, "LibCode");
+                            hat.Add(libraryCode, "LibCode");
                             if (LibCode == "")
                             {
-                                LibCode = collCode;
+                                LibCode = libraryCode;
                             }
                             else
                             {
-                                LibCode = LibCode + "','" + collCode;
+                                LibCode = LibCode + "','" + libraryCode;
                             }
                         }
                     }
                 }
                 LibCode = "WHERE lib_code IN ('" + LibCode + "')";
             }
-            libcode = LibCode;
-            BindLibrary(libcode);
+            BindLibrary(LibCode);
         }
         catch (Exception ex)
         {
@@ -599,8 +586,8 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
 
     void ShowBooks(DataTable books, DataTable transfer)
     {
-        ViewState["bokaloca"] = bokaloca = books;
-        ViewState["bokaloca1"] = bokaloca1 = transfer;
+        ViewState["foundBooks"] = foundBooks = books;
+        ViewState["transferBooks"] = transferBooks = transfer;
         grdBooks.DataSource = books;
         grdBooks.DataBind();
         grdTranBooks.DataSource = transfer;
@@ -618,12 +605,12 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
         try
         {
             DataTable found = FindBooks();
-            DataTable books = Cboldsearch.Checked ? Books("bokaloca") : Books(null);
+            DataTable books = Cboldsearch.Checked ? Books("foundBooks") : Books(null);
             foreach (DataRow row in found.Rows)
                 if (books.Select("[Access No] = '" + Convert.ToString(row[0]).Replace("'", "''") + "'").Length == 0)
                     books.Rows.Add(row.ItemArray);
             grdBooks.PageIndex = 0;
-            ShowBooks(books, Books("bokaloca1"));
+            ShowBooks(books, Books("transferBooks"));
             if (books.Rows.Count == 0)
                 Alert("No Books Found");
         }
@@ -671,14 +658,14 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
 
     protected void btntrans_Click(object sender, ImageClickEventArgs e)
     {
-        DataTable books = Books("bokaloca"), transfer = Books("bokaloca1");
+        DataTable books = Books("foundBooks"), transfer = Books("transferBooks");
         MoveTicked(grdBooks, "chkenbl", books, transfer);
         ShowBooks(books, transfer);
     }
 
     protected void btntran_Click(object sender, ImageClickEventArgs e)
     {
-        DataTable books = Books("bokaloca"), transfer = Books("bokaloca1");
+        DataTable books = Books("foundBooks"), transfer = Books("transferBooks");
         MoveTicked(grdTranBooks, "chkenbl1", transfer, books);
         ShowBooks(books, transfer);
     }
@@ -686,13 +673,13 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
     protected void grdBooks_onpageindexchanged(object sender, GridViewPageEventArgs e)
     {
         grdBooks.PageIndex = e.NewPageIndex;
-        ShowBooks(Books("bokaloca"), Books("bokaloca1"));
+        ShowBooks(Books("foundBooks"), Books("transferBooks"));
     }
 
     protected void grdTranBooks_onpageindexchanged(object sender, GridViewPageEventArgs e)
     {
         grdTranBooks.PageIndex = e.NewPageIndex;
-        ShowBooks(Books("bokaloca"), Books("bokaloca1"));
+        ShowBooks(Books("foundBooks"), Books("transferBooks"));
     }
 
     #endregion
@@ -701,7 +688,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
 
     protected void Btngo1_Click(object sender, ImageClickEventArgs e)
     {
-        if (Books("bokaloca1").Rows.Count == 0)
+        if (Books("transferBooks").Rows.Count == 0)
             Alert("Please Select Any Book");
         else if (LibraryLists.DbDate(txt_transdate.Text) == "")
             Alert("Please Enter Valid Trans Date");
@@ -724,7 +711,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
         DivIssue.Visible = false;
         try
         {
-            DataTable transfer = Books("bokaloca1");
+            DataTable transfer = Books("transferBooks");
             string lib = ddl_library.SelectedValue, date = LibraryLists.DbDate(txt_transdate.Text);
             if (rdbrack.Checked || rdbrackto.Checked)
             {
@@ -739,7 +726,7 @@ public partial class LibraryMod_BooKAllocation : System.Web.UI.Page ,System.Web.
             }
             foreach (DataRow book in transfer.Rows)
                 SaveMove(Convert.ToString(book[0]), lib, date);
-            ShowBooks(Books("bokaloca"), Books(null));
+            ShowBooks(Books("foundBooks"), Books(null));
             ddlshelf1_SelectedIndexChanged(ddlself1, EventArgs.Empty);
             ddlshelf_SelectedIndexChanged(ddlshelf, EventArgs.Empty);
             Alert("Saved Successfully");
